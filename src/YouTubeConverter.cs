@@ -206,7 +206,7 @@ namespace YouTupeConverter
             OutputLocation = fbDlgOutPutLocation.SelectedPath.ToString() + "\\";
             Cursor.Current = Cursors.Default;
             // The filter comes from the chosen format's key, so ".mp4" gives "MP4 Files|*.mp4".
-            saveFileDialog1.Filter = string.Format("{0} Files|*{1}", extension.ToUpper(), extension.ToLower());
+            saveFileDialog1.Filter = string.Format("{0} Files|*{1}", extension.ToUpper().Trim('.'), extension.ToLower());
             saveFileDialog1.FileName = FormatTitle(youTubeVideo.VideoTitle);
             // If the save dialog is cancelled, no download window opens for this link, and the
             // caller moves on to the next one.

@@ -1,0 +1,8 @@
+using System.Collections.ObjectModel;
+
+namespace YouTupeConverter
+{
+    public class YoutubeitemCollection : Collection<YouTubeVideoQuality>
+    {
+    }
+}

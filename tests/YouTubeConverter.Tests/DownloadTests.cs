@@ -1,0 +1,130 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using YouTupeConverter;
+using static YouTubeConverter.Tests.YouTubeStandIn;
+
+namespace YouTubeConverter.Tests
+{
+    public class DownloadTests : IClassFixture<YouTubeStandIn>, IDisposable
+    {
+        private readonly YouTubeStandIn youTube;
+        private readonly string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+
+        public DownloadTests(YouTubeStandIn youTube)
+        {
+            this.youTube = youTube;
+            Directory.CreateDirectory(target);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(target, true);
+        }
+
+        private static FormDriver QueueBothVideos()
+        {
+            FormDriver app = new FormDriver();
+            app.Paste(Link(First));
+            app.Paste(Link(Second));
+            foreach (ListViewItem item in app.Queue.Items)
+                item.Selected = true;
+            return app;
+        }
+
+        private static void WaitForDownloads()
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (Application.OpenForms.OfType<frmFileDownloader>().Any() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.Empty(Application.OpenForms.OfType<frmFileDownloader>());
+        }
+
+        [Fact]
+        public void DownloadsTheLargestStreamOfEachSelectedLink()
+        {
+            string second = Path.Combine(target, "second.3gp"), first = Path.Combine(target, "first.3gp");
+            using (FormDriver app = QueueBothVideos())
+            using (DialogAnswers dialogs = new DialogAnswers(second, first))
+            {
+                app.Get<ComboBox>("cbxvideoFormat").SelectedIndex = 2;
+                app.Click("btnDownload");
+                WaitForDownloads();
+
+                Assert.Equal("3GP Files|*.3gp", app.Get<SaveFileDialog>("saveFileDialog1").Filter);
+                Assert.Equal(new[] { "Second", "Tom &amp; Jerry's 'Best'- (Live)" }, dialogs.Seen);
+                Assert.Equal(File.ReadAllBytes(youTube.StreamPath(Second, "854x480.webm")), File.ReadAllBytes(second));
+                Assert.Equal(File.ReadAllBytes(youTube.StreamPath(First, "1280x720.mp4")), File.ReadAllBytes(first));
+            }
+        }
+
+        [Fact]
+        public void CancellingTheFirstSaveDialogStillDownloadsTheSecond()
+        {
+            string first = Path.Combine(target, "first.mp4");
+            using (FormDriver app = QueueBothVideos())
+            using (DialogAnswers dialogs = new DialogAnswers("", first))
+            {
+                app.Click("btnDownload");
+                WaitForDownloads();
+
+                Assert.Equal(2, dialogs.Seen.Count);
+                Assert.Equal(new[] { first }, Directory.GetFiles(target));
+                Assert.Equal(File.ReadAllBytes(youTube.StreamPath(First, "1280x720.mp4")), File.ReadAllBytes(first));
+            }
+        }
+
+        [Fact]
+        public void AnUnknownVideoOpensNoSaveDialog()
+        {
+            using (FormDriver app = new FormDriver())
+            using (DialogAnswers dialogs = new DialogAnswers(Path.Combine(target, "unknown.mp4")))
+            {
+                app.Paste(Link("Unknown0001"));
+                app.Click("btnDownload");
+                Application.DoEvents();
+
+                Assert.Empty(dialogs.Seen);
+                Assert.Empty(Directory.GetFiles(target));
+            }
+        }
+
+        [Fact]
+        public void ReadsEachStreamOfTheWatchPage()
+        {
+            var streams = YouTubeDownloader.GetYouTubeVideoUrls(Link(First));
+
+            Assert.Equal(new[] { ".mp4", ".mp4", ".3gp" }, streams.Select(s => s.Extention));
+            Assert.Equal(new[] { new Size(1280, 720), new Size(640, 360), new Size(176, 144) }, streams.Select(s => s.Dimension));
+            Assert.Equal(new[] { "1280x720.mp4", "640x360.mp4", "176x144.3gp" }.Select(f => new FileInfo(youTube.StreamPath(First, f)).Length),
+                streams.Select(s => s.VideoSize));
+            Assert.All(streams, s => Assert.Equal("Tom &amp; Jerry&#39;s &quot;Best&quot;: &lt;Live&gt;", s.VideoTitle));
+            Assert.Throws<System.Net.WebException>(() => YouTubeDownloader.GetYouTubeVideoUrls(Link("Unknown0001")));
+        }
+
+        [Fact]
+        public void AFailedDownloadShowsTheError()
+        {
+            using (DialogAnswers dialogs = new DialogAnswers("OK"))
+            using (frmFileDownloader download = new frmFileDownloader(
+                "http://www.youtube.com/videoplayback?v=" + First + "&file=missing.mp4", Path.Combine(target, "missing.mp4")))
+            {
+                download.Show();
+                DateTime end = DateTime.Now.AddSeconds(30);
+                while (dialogs.Seen.Count == 0 && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.Contains("404", Assert.Single(dialogs.Seen));
+            }
+        }
+    }
+}
