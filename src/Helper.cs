@@ -18,10 +18,12 @@ namespace YouTupeConverter
 
         /// <summary>
         /// The v parameter of a watch URL: http://www.youtube.com/watch?v=ID&amp;feature=share gives ID.
+        /// The form passes the last text pasted, which may be no URL: that gives null.
         /// </summary>
         public static string GetVideoIDFromUrl(string url)
         {
-            return HttpUtility.ParseQueryString(new Uri(url).Query)["v"];
+            int query = url.IndexOf('?');
+            return HttpUtility.ParseQueryString(query < 0 ? "" : url.Substring(query + 1))["v"];
         }
     }
 }

@@ -10,6 +10,7 @@ namespace YouTubeConverter.Tests
         {
             Assert.Equal("aaaaaaaaaaa", Helper.GetVideoIDFromUrl("http://www.youtube.com/watch?v=aaaaaaaaaaa&feature=share"));
             Assert.Equal("bbbbbbbbbbb", Helper.GetVideoIDFromUrl("https://www.youtube.com/watch?feature=share&v=bbbbbbbbbbb"));
+            Assert.Null(Helper.GetVideoIDFromUrl(""));
         }
     }
 }
