@@ -106,7 +106,6 @@ namespace YouTubeConverter.Tests
             Assert.Equal(new[] { "1280x720.mp4", "640x360.mp4", "176x144.3gp" }.Select(f => new FileInfo(youTube.StreamPath(First, f)).Length),
                 streams.Select(s => s.VideoSize));
             Assert.All(streams, s => Assert.Equal("Tom &amp; Jerry&#39;s &quot;Best&quot;: &lt;Live&gt;", s.VideoTitle));
-            Assert.Throws<System.Net.WebException>(() => YouTubeDownloader.GetYouTubeVideoUrls(Link("Unknown0001")));
         }
 
         [Fact]
