@@ -36,14 +36,20 @@ namespace YouTubeConverter.Tests
             return app;
         }
 
-        private static void WaitForDownloads()
+        /// <summary>Pumps the message loop until done holds, for 30 seconds at most.</summary>
+        private static void PumpUntil(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(30);
-            while (Application.OpenForms.OfType<frmFileDownloader>().Any() && DateTime.Now < end)
+            while (!done() && DateTime.Now < end)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
+        }
+
+        private static void WaitForDownloads()
+        {
+            PumpUntil(() => !Application.OpenForms.OfType<frmFileDownloader>().Any());
             Assert.Empty(Application.OpenForms.OfType<frmFileDownloader>());
         }
 
@@ -116,12 +122,7 @@ namespace YouTubeConverter.Tests
                 "http://www.youtube.com/videoplayback?v=" + First + "&file=missing.mp4", Path.Combine(target, "missing.mp4")))
             {
                 download.Show();
-                DateTime end = DateTime.Now.AddSeconds(30);
-                while (dialogs.Seen.Count == 0 && DateTime.Now < end)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
+                PumpUntil(() => dialogs.Seen.Count > 0);
                 Assert.Contains("404", Assert.Single(dialogs.Seen));
             }
         }
