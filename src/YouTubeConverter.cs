@@ -128,10 +128,6 @@ namespace YouTupeConverter
             if (!Helper.isValidUrl(videourllink) || !videourllink.ToLower().Contains("www.youtube.com/watch?"))
             {
                 MessageBox.Show(this, "You enter invalid YouTube URL, Please correct it.\r\n\nNote: URL should start with:\r\nhttp://www.youtube.com/watch?", "Invalid URL", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                if (lstLinkcontainer.Items.Count > 0)
-                {
-                    lstLinkcontainer.Items.Remove(lstLinkcontainer.Items[0]);
-                }
             }
             else if (lstLinkcontainer.Items.Count > 0)
             {
@@ -178,8 +174,8 @@ namespace YouTupeConverter
             Cursor.Current = Cursors.WaitCursor;
             downVideoUrls = new List<YouTubeVideoQuality>();
             List<YouTubeVideoQuality> videoQualities = YouTubeDownloader.GetYouTubeVideoUrls(videoUrls);
-            // downVideoUrls[0] is read below, so the request is repeated until at least one stream
-            // comes back.
+            // GetYouTubeVideoUrls throws for a page that lists no stream, so one link always gives at
+            // least one stream here.
             while (videoQualities.Count == 0)
             {
                 videoQualities = YouTubeDownloader.GetYouTubeVideoUrls(videoUrls);
@@ -190,6 +186,10 @@ namespace YouTupeConverter
             foreach (var item in videoQualities)
             {
                     string extention = item.Extention;
+                    if (extention != extension)
+                    {
+                        continue;
+                    }
                     string VideoQuality = formatSize(item.Dimension);
                     string VideoSize = formatSizeBinary(item.VideoSize);
                     ImagePath = string.Format("http://i3.ytimg.com/vi/{0}/default.jpg", Helper.GetVideoIDFromUrl(videourllink));
@@ -199,8 +199,13 @@ namespace YouTupeConverter
                     Video_Title = FormatTitle(item.VideoTitle);
                     this.timer1.Enabled = true;
             }
-            // Only the first stream returned is downloaded. The loop above collects every stream,
-            // but nothing after it picks among them.
+            // The loop above collects the streams of the chosen format, and the first of them in the
+            // page's order is downloaded.
+            if (downVideoUrls.Count == 0)
+            {
+                MessageBox.Show(this, "This url '" + videoUrls[0] + "' has no " + extension + " stream.", "YouTube Converter", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             alLstViewCollection.Add(downVideoUrls[0]);
             YouTubeVideoQuality youTubeVideo = (YouTubeVideoQuality)alLstViewCollection[0];
             OutputLocation = fbDlgOutPutLocation.SelectedPath.ToString() + "\\";
@@ -295,7 +300,7 @@ namespace YouTupeConverter
                     int Count = alSelectedItems.Count;
                     for (int i = 0; i < alSelectedItems.Count; i++)
                     {
-                        lstLinkcontainer.Items[i].Focused = true;
+                        lstLinkcontainer.SelectedItems[i].Focused = true;
                         // GetUrlDetails reads videoUrls, so it must be set before each call.
                         videoUrls = new[] { alSelectedItems[i].ToString() };
                         GetUrlDetails();
@@ -309,7 +314,8 @@ namespace YouTupeConverter
             }
             catch (Exception ex)
             {
-                ex.Message.ToString();
+                MessageBox.Show(this, ex.Message, "YouTube Converter", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                btnRemove.Enabled = true;
                 return;
             }
         }
@@ -443,9 +449,9 @@ namespace YouTupeConverter
             }
             else if (_VideoFormat == ".avi")
             {
-                Types.Add(new KeyValuePair<string, string>(".mov", "AVI (320 X 240)"));
-                Types.Add(new KeyValuePair<string, string>(".mov", "AVI (352 X 288)"));
-                Types.Add(new KeyValuePair<string, string>(".mov", "AVI (640 X 480)"));
+                Types.Add(new KeyValuePair<string, string>(".avi", "AVI (320 X 240)"));
+                Types.Add(new KeyValuePair<string, string>(".avi", "AVI (352 X 288)"));
+                Types.Add(new KeyValuePair<string, string>(".avi", "AVI (640 X 480)"));
             }
             else if (_VideoFormat == ".mpg")
             {

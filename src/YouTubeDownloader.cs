@@ -18,7 +18,8 @@ namespace YouTupeConverter
         };
 
         /// <summary>
-        /// Reads each watch page and lists its streams, in page order. A failed request throws.
+        /// Reads each watch page and lists its streams, in page order. A failed request, or a page that
+        /// lists no stream, throws.
         /// </summary>
         public static List<YouTubeVideoQuality> GetYouTubeVideoUrls(params string[] urls)
         {
@@ -35,7 +36,7 @@ namespace YouTupeConverter
                 Match map = Regex.Match(page, "\"url_encoded_fmt_stream_map\":\\s*\"((?:[^\"\\\\]|\\\\.)*)\"");
                 if (!map.Success)
                 {
-                    continue;
+                    throw new WebException("The page " + url + " lists no video stream.");
                 }
                 foreach (string stream in Regex.Unescape(map.Groups[1].Value).Split(','))
                 {

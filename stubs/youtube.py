@@ -71,10 +71,11 @@ class Handler(BaseHTTPRequestHandler):
         for _, name, size, mime in streams(folder):
             stream_url = "http://www.youtube.com/videoplayback?" + urllib.parse.urlencode({"v": video_id, "file": name})
             forms.append(urllib.parse.urlencode({"url": stream_url, "type": mime, "size": size}))
-        stream_map = json.dumps(",".join(forms)).replace("&", "\\u0026")
+        # The page of a video that can't be played (no stream files) carries no stream map.
+        args = '"url_encoded_fmt_stream_map": ' + json.dumps(",".join(forms)).replace("&", "\\u0026") if forms else ""
         return ('<!DOCTYPE html>\n<html><head>\n<meta name="title" content="%s">\n</head><body>\n'
-                '<script>var ytplayer = {"config": {"args": {"url_encoded_fmt_stream_map": %s}}};'
-                '</script>\n</body></html>\n' % (escape_html(title), stream_map)).encode("utf-8")
+                '<script>var ytplayer = {"config": {"args": {%s}}};'
+                '</script>\n</body></html>\n' % (escape_html(title), args)).encode("utf-8")
 
 
 if __name__ == "__main__":

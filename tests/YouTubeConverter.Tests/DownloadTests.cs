@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -54,20 +55,20 @@ namespace YouTubeConverter.Tests
         }
 
         [Fact]
-        public void DownloadsTheLargestStreamOfEachSelectedLink()
+        public void DownloadsAStreamOfTheChosenFormatForEachSelectedLink()
         {
-            string second = Path.Combine(target, "second.3gp"), first = Path.Combine(target, "first.3gp");
+            string first = Path.Combine(target, "first.3gp");
             using (FormDriver app = QueueBothVideos())
-            using (DialogAnswers dialogs = new DialogAnswers(second, first))
+            using (DialogAnswers dialogs = new DialogAnswers("OK", first))
             {
                 app.Get<ComboBox>("cbxvideoFormat").SelectedIndex = 2;
                 app.Click("btnDownload");
                 WaitForDownloads();
 
                 Assert.Equal("3GP Files|*.3gp", app.Get<SaveFileDialog>("saveFileDialog1").Filter);
-                Assert.Equal(new[] { "Second", "Tom &amp; Jerry's 'Best'- (Live)" }, dialogs.Seen);
-                Assert.Equal(File.ReadAllBytes(youTube.StreamPath(Second, "854x480.webm")), File.ReadAllBytes(second));
-                Assert.Equal(File.ReadAllBytes(youTube.StreamPath(First, "1280x720.mp4")), File.ReadAllBytes(first));
+                Assert.Equal(new[] { "This url '" + Link(Second) + "' has no .3gp stream.", "Tom &amp; Jerry's 'Best'- (Live)" }, dialogs.Seen);
+                Assert.Equal(new[] { first }, Directory.GetFiles(target));
+                Assert.Equal(File.ReadAllBytes(youTube.StreamPath(First, "176x144.3gp")), File.ReadAllBytes(first));
             }
         }
 
@@ -88,16 +89,17 @@ namespace YouTubeConverter.Tests
         }
 
         [Fact]
-        public void AnUnknownVideoOpensNoSaveDialog()
+        public void AnUnknownVideoShowsTheErrorAndOpensNoSaveDialog()
         {
             using (FormDriver app = new FormDriver())
-            using (DialogAnswers dialogs = new DialogAnswers(Path.Combine(target, "unknown.mp4")))
+            using (DialogAnswers dialogs = new DialogAnswers("OK"))
             {
                 app.Paste(Link("Unknown0001"));
                 app.Click("btnDownload");
                 Application.DoEvents();
 
-                Assert.Empty(dialogs.Seen);
+                Assert.Contains("404", Assert.Single(dialogs.Seen));
+                Assert.True(app.Get<Button>("btnRemove").Enabled);
                 Assert.Empty(Directory.GetFiles(target));
             }
         }
@@ -112,6 +114,7 @@ namespace YouTubeConverter.Tests
             Assert.Equal(new[] { "1280x720.mp4", "640x360.mp4", "176x144.3gp" }.Select(f => new FileInfo(youTube.StreamPath(First, f)).Length),
                 streams.Select(s => s.VideoSize));
             Assert.All(streams, s => Assert.Equal("Tom &amp; Jerry&#39;s &quot;Best&quot;: &lt;Live&gt;", s.VideoTitle));
+            Assert.Throws<WebException>(() => YouTubeDownloader.GetYouTubeVideoUrls(Link(Third)));
         }
 
         [Fact]

@@ -29,7 +29,7 @@ namespace YouTubeConverter.Tests
         public void PasteRejectsInvalidLinksAndDuplicates()
         {
             using (FormDriver app = new FormDriver())
-            using (DialogAnswers dialogs = new DialogAnswers("OK", "OK", "OK", "OK", "OK"))
+            using (DialogAnswers dialogs = new DialogAnswers("OK", "OK", "OK", "OK", "OK", "OK"))
             {
                 app.Paste("www.youtube.com/watch?v=aaaaaaaaaaa");
                 app.Paste("ftp://www.youtube.com/watch?v=aaaaaaaaaaa");
@@ -42,6 +42,9 @@ namespace YouTubeConverter.Tests
                 app.Paste(First);
                 Assert.Equal(new[] { First }, app.QueuedLinks);
                 Assert.Equal("This url '" + First + "' has been added already.", dialogs.Seen.Last());
+
+                app.Paste("");
+                Assert.Equal(new[] { First }, app.QueuedLinks);
             }
         }
 

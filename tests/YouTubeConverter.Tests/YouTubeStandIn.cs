@@ -8,12 +8,12 @@ using System.Threading;
 namespace YouTubeConverter.Tests
 {
     /// <summary>
-    /// Runs stubs/youtube.py on a free port over a folder of two videos that it makes, with the
-    /// proxy pointed at it.
+    /// Runs stubs/youtube.py on a free port over a folder of three videos that it makes, the third
+    /// with no stream, with the proxy pointed at it.
     /// </summary>
     public sealed class YouTubeStandIn : IDisposable
     {
-        public const string First = "Video000001", Second = "Video000002";
+        public const string First = "Video000001", Second = "Video000002", Third = "Video000003";
         public const string FirstTitle = "Tom & Jerry's \"Best\": <Live>";
         public readonly string Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         private readonly Process server;
@@ -22,7 +22,8 @@ namespace YouTubeConverter.Tests
         public YouTubeStandIn()
         {
             AddVideo(First, FirstTitle, "640x360.mp4", "1280x720.mp4", "176x144.3gp");
-            AddVideo(Second, "Second", "320x240.flv", "854x480.webm");
+            AddVideo(Second, "Second", "320x240.flv", "854x480.webm", "640x360.mp4");
+            AddVideo(Third, "Third");
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
