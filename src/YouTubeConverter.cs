@@ -182,7 +182,7 @@ namespace YouTupeConverter
             }
             KeyValuePair<string, string> VideoType = (KeyValuePair<string, string>)cbxvideoFormat.SelectedItem;
 
-            string extension = VideoType.Key.ToString();
+            string extension = VideoType.Key;
             foreach (var item in videoQualities)
             {
                     string extention = item.Extention;
@@ -207,8 +207,8 @@ namespace YouTupeConverter
                 return;
             }
             alLstViewCollection.Add(downVideoUrls[0]);
-            YouTubeVideoQuality youTubeVideo = (YouTubeVideoQuality)alLstViewCollection[0];
-            OutputLocation = fbDlgOutPutLocation.SelectedPath.ToString() + "\\";
+            YouTubeVideoQuality youTubeVideo = alLstViewCollection[0];
+            OutputLocation = fbDlgOutPutLocation.SelectedPath + "\\";
             Cursor.Current = Cursors.Default;
             // The filter comes from the chosen format's key, so ".mp4" gives "MP4 Files|*.mp4".
             saveFileDialog1.Filter = string.Format("{0} Files|*{1}", extension.ToUpper().Trim('.'), extension.ToLower());
@@ -245,7 +245,7 @@ namespace YouTupeConverter
             // 360 gives "640 x 360".
             HD = (imgsize.Height >= 720) ? " HD" : "";
 
-            return (value is System.Drawing.Size) ? (((System.Drawing.Size)value).Width + " x " + ((System.Drawing.Size)value).Height + HD) : "";
+            return (value is System.Drawing.Size) ? (imgsize.Width + " x " + imgsize.Height + HD) : "";
         }
         /// <summary>
         /// formats the video size, in binary format.
