@@ -185,15 +185,13 @@ namespace YouTupeConverter
             string extension = VideoType.Key;
             foreach (var item in videoQualities)
             {
-                    string extention = item.Extention;
-                    if (extention != extension)
+                    if (item.Extention != extension)
                     {
                         continue;
                     }
                     string VideoQuality = formatSize(item.Dimension);
                     string VideoSize = formatSizeBinary(item.VideoSize);
                     ImagePath = string.Format("http://i3.ytimg.com/vi/{0}/default.jpg", Helper.GetVideoIDFromUrl(videourllink));
-                    string strTitle = item.VideoTitle.Replace("\\", "").Replace("&#39;", "'").Replace("&quot;", "'").Replace("&lt;", "(").Replace("&gt;", ")").Replace("+", " ");
                     cbxVideoFormatDesc.Enabled = true;
                     downVideoUrls.Add(item);
                     Video_Title = FormatTitle(item.VideoTitle);
@@ -297,7 +295,6 @@ namespace YouTupeConverter
                     {
                         alSelectedItems.Add(list.Text);
                     }
-                    int Count = alSelectedItems.Count;
                     for (int i = 0; i < alSelectedItems.Count; i++)
                     {
                         lstLinkcontainer.SelectedItems[i].Focused = true;
@@ -397,8 +394,7 @@ namespace YouTupeConverter
             // SelectedItem must be a KeyValuePair<string, string>. This holds once the constructor
             // has bound Types.
             KeyValuePair<string, string> VideoKeyValue = (KeyValuePair<string, string>)cbxvideoFormat.SelectedItem;
-            var selectedItems = VideoKeyValue.Key.ToString();
-            GetVideoQuality(selectedItems);
+            GetVideoQuality(VideoKeyValue.Key);
         }
 
         /// <summary>
